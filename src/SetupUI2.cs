@@ -2,6 +2,8 @@ using System.Windows;
 using System.Windows.Threading;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 
+[assembly: BootstrapperApplication(typeof(SetupUI.SetupUI2))]
+
 namespace SetupUI {
 	public class SetupUI2 : BootstrapperApplication {
 		public static MainWindow mainWindow = null;

@@ -22,7 +22,7 @@ namespace SetupUI
 
 		private void buttonNext_Click(object sender, RoutedEventArgs e) {
 			// The language is saved only on Next, so cancelling keeps the earlier choice.
-			SetupUI2.mainWindow.language = (comboBox.SelectedIndex == 0) ? MainWindow.InstallLanguage.English : MainWindow.InstallLanguage.Korean;
+			SetupUI2.mainWindow.language = (comboBox.SelectedIndex == 0) ? MainWindow.InstallLanguage.English : MainWindow.InstallLanguage.Japanese;
 			SetupUI2.mainWindow.UiDoNext();
 		}
 	}
