@@ -229,10 +229,17 @@ namespace SetupUI {
         }
 
         private void Bootstrapper_OnPlanComplete(object sender, PlanCompleteEventArgs e) {
-            // Status is an HRESULT; a negative value means planning failed and Apply is not
-            // called.
+            // Status is an HRESULT; a negative value means planning failed, so Apply is not
+            // called and the setup exits as after a failed apply.
             if (e.Status >= 0) {
                 Bootstrapper.Engine.Apply(System.IntPtr.Zero);
+            } else {
+                this.Dispatcher.Invoke((Action)(() => {
+                    if (mode == InstllerMode.Install) {
+                        AppUtil.MessageBox (this, SetupUI.Properties.Resources.MessageInstallationAborted);
+                    }
+                    UiDoExit(false);
+                }));
             }
         }
 

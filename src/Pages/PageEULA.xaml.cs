@@ -21,7 +21,7 @@ namespace SetupUI
 				fileName = fileNameCulture;
 
 			try {
-				using (System.IO.FileStream file = new System.IO.FileStream(fileName, System.IO.FileMode.Open)) {
+				using (System.IO.FileStream file = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read)) {
 					// Widens the box by 96/72, e.g. 360 gives 359 * 96 / 72 = 478 (integer
 					// division).
 					int width = (int)richTextBox.Width - 1;
