@@ -66,8 +66,8 @@ namespace SetupUI {
             new Uri("SetupUI;component/Pages/PageUninstall.xaml", UriKind.Relative)
         };
 
-        private enum InstllerMode { Install, Uninstall };
-        private InstllerMode mode = InstllerMode.Install;
+        private enum InstallerMode { Install, Uninstall };
+        private InstallerMode mode = InstallerMode.Install;
         /// <summary>
         /// On install this is the index into _uriList, from 0 (welcome) to 3 (end); on uninstall it
         /// stays 0.
@@ -162,7 +162,7 @@ namespace SetupUI {
                         UiDoExit(false);
                     }));
                 } else if (e.State == PackageState.Absent) {
-                    mode = InstllerMode.Install;
+                    mode = InstallerMode.Install;
                     page = 0;
 
                     // WaitOne(0) tries the mutex without waiting; if another setup already holds
@@ -198,7 +198,7 @@ namespace SetupUI {
                         }));
                     }
                 } else if (e.State == PackageState.Present) {
-                    mode = InstllerMode.Uninstall;
+                    mode = InstallerMode.Uninstall;
                     page = 0;
                     // When the product is present, the uninstall page is shown and the user starts
                     // the uninstall from there.
@@ -214,7 +214,7 @@ namespace SetupUI {
                 } else if (e.State == PackageState.Obsolete) {
                     // Obsolete starts the uninstall at once with the window hidden and no mutex
                     // check; ApplyComplete then exits because page stays 0.
-                    mode = InstllerMode.Uninstall;
+                    mode = InstallerMode.Uninstall;
                     page = 0;
                     this.Dispatcher.Invoke((Action)(() => {
                         frame.NavigationService.Navigate(_uriList[4]);
@@ -235,7 +235,7 @@ namespace SetupUI {
                 Bootstrapper.Engine.Apply(System.IntPtr.Zero);
             } else {
                 this.Dispatcher.Invoke((Action)(() => {
-                    if (mode == InstllerMode.Install) {
+                    if (mode == InstallerMode.Install) {
                         AppUtil.MessageBox (this, SetupUI.Properties.Resources.MessageInstallationAborted);
                     }
                     UiDoExit(false);
@@ -248,7 +248,7 @@ namespace SetupUI {
         /// which becomes Local for Japanese and otherwise keeps the engine's state.
         /// </summary>
         private void Bootstrapper_OnPlanMsiFeature(object sender, PlanMsiFeatureEventArgs e) {
-            if (mode == InstllerMode.Install) {
+            if (mode == InstallerMode.Install) {
                 if (e.FeatureId == "LocalizeFeatureJapanese") {
                     e.State = FeatureState.Local;
                 } else if (e.FeatureId == "RegstryLanguage") {
@@ -264,7 +264,7 @@ namespace SetupUI {
         /// page.
         /// </summary>
         private void Bootstrapper_OnApplyComplete(object sender, ApplyCompleteEventArgs e) {
-            if (mode == InstllerMode.Install) {
+            if (mode == InstallerMode.Install) {
                 // Install
                 if (page == 2) {
                     // イベントがアプリケーションのメインスレッドで発生しないので代理実行させる
@@ -278,7 +278,7 @@ namespace SetupUI {
                         }
                     }));
                 }
-            } else if (mode == InstllerMode.Uninstall) {
+            } else if (mode == InstallerMode.Uninstall) {
                 // Uninstall
                 if (page == 0) {
                     ExitExecute();
@@ -303,14 +303,14 @@ namespace SetupUI {
         }
 
         public void UiDoNext() {
-            if (mode == InstllerMode.Install && page == 0) {
+            if (mode == InstallerMode.Install && page == 0) {
                 // Welcome
                 frame.NavigationService.Navigate(_uriList[++page]);
             }
         }
 
         public void UiDoPrev() {
-            if (mode == InstllerMode.Install && page == 1) {
+            if (mode == InstallerMode.Install && page == 1) {
                 // Terms
                 frame.NavigationService.Navigate(_uriList[--page]);
             }
@@ -321,7 +321,7 @@ namespace SetupUI {
         /// arrives; any other value makes ApplyComplete do nothing.
         /// </summary>
         public void UiDoInstall() {
-            if (mode == InstllerMode.Install && page == 1) {
+            if (mode == InstallerMode.Install && page == 1) {
                 SetCloseEnable(false); // インストール中にアプリケーションが落とされないようCloseボタンを無効にする
                 // Terms
                 frame.NavigationService.Navigate(_uriList[++page]);
@@ -330,7 +330,7 @@ namespace SetupUI {
         }
 
         public void UiDoUninstall() {
-            if (mode == InstllerMode.Uninstall && page == 0) {
+            if (mode == InstallerMode.Uninstall && page == 0) {
                 UninstallExecute();
             }
         }

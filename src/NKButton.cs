@@ -12,12 +12,12 @@ namespace SetupUI
 		/// </summary>
 		public NKButton() {
 			AppUtil.InitControlFont(this);
-			this.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(Contorl_PreviewKeyDownUp);
-			this.PreviewKeyUp += new System.Windows.Input.KeyEventHandler(Contorl_PreviewKeyDownUp);
+			this.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(Control_PreviewKeyDownUp);
+			this.PreviewKeyUp += new System.Windows.Input.KeyEventHandler(Control_PreviewKeyDownUp);
 			this.Focusable = false;
 		}
 
-		void Contorl_PreviewKeyDownUp(object sender, KeyEventArgs e) {
+		void Control_PreviewKeyDownUp(object sender, KeyEventArgs e) {
 			e.Handled = true;
 		}
 	}

@@ -10,12 +10,12 @@ namespace SetupUI
 		//	@PURPOSE:	disable keyboard event
 		public NKSlider() {
 			AppUtil.InitControlFont(this);
-			this.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(Contorl_PreviewKeyDownUp);
-			this.PreviewKeyUp += new System.Windows.Input.KeyEventHandler(Contorl_PreviewKeyDownUp);
+			this.PreviewKeyDown += new System.Windows.Input.KeyEventHandler(Control_PreviewKeyDownUp);
+			this.PreviewKeyUp += new System.Windows.Input.KeyEventHandler(Control_PreviewKeyDownUp);
 			this.Focusable = false;
 		}
 
-		void Contorl_PreviewKeyDownUp(object sender, KeyEventArgs e) {
+		void Control_PreviewKeyDownUp(object sender, KeyEventArgs e) {
 			e.Handled = true;
 		}
 
@@ -24,7 +24,7 @@ namespace SetupUI
 		/// routed-event handling.
 		/// </summary>
 		public ThumbDragCompletedHandler thumbDragCompleted = null;
-		public ThumbDragStartedHandler thumbDragstarted = null;
+		public ThumbDragStartedHandler thumbDragStarted = null;
 		public bool isDragging = false;
 		//	@PURPOSE:	sliderController 제어를 위해 event level 변경
 		protected override void OnThumbDragStarted(DragStartedEventArgs e) {
@@ -33,8 +33,8 @@ namespace SetupUI
 			// start callback.
 			isDragging = true;
 
-			if (thumbDragstarted != null)
-				thumbDragstarted(this, e);
+			if (thumbDragStarted != null)
+				thumbDragStarted(this, e);
 		}
 		protected override void OnThumbDragCompleted(DragCompletedEventArgs e) {
 			base.OnThumbDragCompleted(e);
