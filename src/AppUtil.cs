@@ -42,7 +42,7 @@ namespace SetupUI {
 			Point dlgLocationBottomRight = parent.PointToScreen(new System.Windows.Point(windowWidth, windowHeight));
 
 			System.Windows.Interop.WindowInteropHelper owner = new System.Windows.Interop.WindowInteropHelper(parent);
-			var scrollArea = System.Windows.Forms.Screen.FromHandle(owner.Handle).WorkingArea;
+			var workingArea = System.Windows.Forms.Screen.FromHandle(owner.Handle).WorkingArea;
 
 			// Width and height here are in device pixels, taken from the parent's PointToScreen of
 			// the dialog's size, while X and Y are still in WPF units.
@@ -56,19 +56,19 @@ namespace SetupUI {
 			loc.Y = loc.Y * (dlgLocationBottomRight.Y - dlgLocationTopLeft.Y) / windowHeight;
 
 			//	다이얼로그의 위치를 조정. 우측 하단이 화면을 벗어나면 좌측 상단 우선.
-			if (loc.Right > scrollArea.Right)
-				loc.X -= loc.Right - scrollArea.Right;
+			if (loc.Right > workingArea.Right)
+				loc.X -= loc.Right - workingArea.Right;
 
-			if (loc.Bottom > scrollArea.Bottom)
-				loc.Y -= loc.Bottom - scrollArea.Bottom;
+			if (loc.Bottom > workingArea.Bottom)
+				loc.Y -= loc.Bottom - workingArea.Bottom;
 
 			// Left and top are clamped after right and bottom, so on a screen smaller than the
 			// dialog the top-left corner stays visible.
-			if (loc.Left < scrollArea.Left)
-				loc.X = scrollArea.Left;
+			if (loc.Left < workingArea.Left)
+				loc.X = workingArea.Left;
 
-			if (loc.Top < scrollArea.Top)
-				loc.Y = scrollArea.Top;
+			if (loc.Top < workingArea.Top)
+				loc.Y = workingArea.Top;
 
 
 			//	최종 위치 조정

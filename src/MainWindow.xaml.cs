@@ -178,12 +178,12 @@ namespace SetupUI {
                         } else {
                             string str = "";
                             // The capacity must match the size of 1024 passed to FormatMessage.
-                            StringBuilder capacity = new StringBuilder(1024);
+                            StringBuilder buffer = new StringBuilder(1024);
                             // FormatMessage returns the number of characters written, so 0 means
                             // no text was found and the fixed text is used.
-                            if (0 != FormatMessage(FormatMessageOptions.FromSystem, IntPtr.Zero, ERROR_OLD_WIN_VERSION, 0, capacity, 1024, IntPtr.Zero)) {
+                            if (0 != FormatMessage(FormatMessageOptions.FromSystem, IntPtr.Zero, ERROR_OLD_WIN_VERSION, 0, buffer, 1024, IntPtr.Zero)) {
                                 // システムメッセージ
-                                str = string.Format("{0}", capacity).Replace("\n", "").Replace("\r", "");
+                                str = string.Format("{0}", buffer).Replace("\n", "").Replace("\r", "");
                             } else {
                                 // 見つからなかったら固定で英語
                                 str = "Windows 10 later";
