@@ -73,11 +73,11 @@ namespace SetupUI {
 
 			//	최종 위치 조정
 			if (dlg.Left != loc.Left)
-				dlg.Left = (double)loc.Left * windowWidth / (dlgLocationBottomRight.X - dlgLocationTopLeft.X);
+				dlg.Left = loc.Left * windowWidth / (dlgLocationBottomRight.X - dlgLocationTopLeft.X);
 
 			// Converts the clamped pixel position back to WPF units by dividing by the same ratio.
 			if (dlg.Top != loc.Top)
-				dlg.Top = (double)loc.Top * windowHeight / (dlgLocationBottomRight.Y - dlgLocationTopLeft.Y);
+				dlg.Top = loc.Top * windowHeight / (dlgLocationBottomRight.Y - dlgLocationTopLeft.Y);
 		}
 
 		/// <summary>

@@ -105,7 +105,7 @@ namespace SetupUI {
         /// </summary>
         public void SetCloseEnable(bool isEnable) {
             IntPtr hMenu = GetSystemMenu(new System.Windows.Interop.WindowInteropHelper(this).Handle, false);
-            if (hMenu != null && hMenu != IntPtr.Zero) {
+            if (hMenu != IntPtr.Zero) {
                 if (isEnable) EnableMenuItem(hMenu, SC_CLOSE, MF_ENABLED);
                 else          EnableMenuItem(hMenu, SC_CLOSE, MF_GRAYED);
             }
@@ -183,7 +183,7 @@ namespace SetupUI {
                             // no text was found and the fixed text is used.
                             if (0 != FormatMessage(FormatMessageOptions.FromSystem, IntPtr.Zero, ERROR_OLD_WIN_VERSION, 0, buffer, 1024, IntPtr.Zero)) {
                                 // システムメッセージ
-                                str = string.Format("{0}", buffer).Replace("\n", "").Replace("\r", "");
+                                str = buffer.ToString().Replace("\n", "").Replace("\r", "");
                             } else {
                                 // 見つからなかったら固定で英語
                                 str = "Windows 10 later";

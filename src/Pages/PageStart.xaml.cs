@@ -11,8 +11,7 @@ namespace SetupUI
 			AppUtil.InitControlFont(comboBox);
 
 			// Any language other than English maps to index 1, the second combo item.
-			int selectedIndex = (SetupUI2.mainWindow.language == MainWindow.InstallLanguage.English) ? 0 : 1;
-			comboBox.SelectedIndex = selectedIndex;
+			comboBox.SelectedIndex = (SetupUI2.mainWindow.language == MainWindow.InstallLanguage.English) ? 0 : 1;
 
 		}
 
