@@ -114,7 +114,7 @@ namespace SetupUI.Tests {
 
 		[Fact]
 		public void LicenceFileShipsBesideTheAssembly() {
-			var text = File.ReadAllText(Path.Combine(Output, "EULA", "EULA.rft"));
+			var text = File.ReadAllText(Path.Combine(Output, "EULA", "EULA.rtf"));
 			Assert.StartsWith(@"{\rtf", text);
 		}
 	}

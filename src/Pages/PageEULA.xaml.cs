@@ -12,10 +12,10 @@ namespace SetupUI
 			radioButtonNo.IsChecked = true;
 
 			string path = PathAddBackslash(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(System.Reflection.Assembly.GetExecutingAssembly().Location))) + "EULA\\";
-			string fileName = path + "EULA.rft";
-			// The culture name makes a file such as EULA.ko-KR.rft; when it is missing, EULA.rft
+			string fileName = path + "EULA.rtf";
+			// The culture name makes a file such as EULA.ko-KR.rtf; when it is missing, EULA.rtf
 			// is used.
-			string fileNameCulture = path + "EULA." + System.Threading.Thread.CurrentThread.CurrentUICulture.ToString() + ".rft";
+			string fileNameCulture = path + "EULA." + System.Threading.Thread.CurrentThread.CurrentUICulture.ToString() + ".rtf";
 
 			if (System.IO.File.Exists(fileNameCulture))
 				fileName = fileNameCulture;
